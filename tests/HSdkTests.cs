@@ -101,11 +101,16 @@ public class HSdkTests : IClassFixture<PortalApiFixture>
     }
 
     [Fact]
-    public async Task ApiPost_BeforeLoginGivesThe401Text()
+    public async Task Calls_BeforeLoginGiveThe401TextAsErrorOrNull()
     {
         ConstSDK.ApiUrl = api.Url;
         HSdk.Initialize();
-        Assert.StartsWith("StatusCode: 401", await HSdk.ApiPost(ConstSDK.ApiExt + ConstSDK.ApiEpFichaListar, new FichaCliFiltro()));
+        var texto = await HSdk.ApiPost(ConstSDK.ApiExt + ConstSDK.ApiEpFichaInsere, Ficha("92000000001", "Lia Reis", Basica));
+        Assert.StartsWith("StatusCode: 401", texto);
+        var ret = HSdk.TrataApiReturn(texto);
+        Assert.Equal(Enums.eReturnService.Error, ret.enumRetServ);
+        Assert.StartsWith("StatusCode: 401, ReasonPhrase: 'Unauthorized'", ret.msg);
+        Assert.Null(Lista<FichaCli>(ConstSDK.ApiEpFichaListar, new FichaCliFiltro()));
     }
 
     [Fact]

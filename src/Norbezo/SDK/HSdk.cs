@@ -110,20 +110,20 @@ namespace Norbezo.SDK
         };
 
         /// <summary>
-        /// Returns null when the task faulted; reading Result on a task that has not finished
-        /// blocks until it does.
+        /// Returns null when the task faulted or ApiPost gave a non-success reply's text; reading
+        /// Result on a task that has not finished blocks until it does.
         /// </summary>
         public static List<T> ApiToList<T>(Task<string> content)
         {
-            if (content.Exception == null)
+            if (content.Exception == null && !content.Result.StartsWith("StatusCode: "))
                 return JsonSerializer.Deserialize<List<T>>(content.Result, jSonOptions);
             else
                 return null;
         }
         
         /// <summary>
-        /// Turns ApiPost's text into a status result; a reply starting with "[" is a list and
-        /// leaves the default model.
+        /// Turns ApiPost's text into a status result: a non-success reply's text gives Error with its
+        /// status line as msg; a reply starting with "[" is a list and leaves the default model.
         /// </summary>
         public static ReturnServiceModel TrataApiReturn(string retorno)
         {
@@ -137,7 +137,7 @@ namespace Norbezo.SDK
 
                 ret.enumRetServ = Enums.eReturnService.Error;
             }  
-            else if (retorno.Contains("StatusCode: 500"))
+            else if (retorno.StartsWith("StatusCode: "))
             {
                 ret.msg = retorno.Substring(0, retorno.IndexOf("Content:"));
                 ret.enumRetServ = Enums.eReturnService.Error;
