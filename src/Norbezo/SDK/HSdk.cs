@@ -58,7 +58,6 @@ namespace Norbezo.SDK
             Token retorno = new Token() { token = string.Empty, code = 0 };
             // Eliminando token anterior 
             client.DefaultRequestHeaders.Authorization = null;
-            string msg = string.Empty;
             try
             {
                 // Blocks on Result; calling this from a thread with a synchronization context can
@@ -66,7 +65,7 @@ namespace Norbezo.SDK
                 var response = client.PostAsync("ExtClient/Login", new StringContent(JsonConvert.SerializeObject(new { email = user.Email, password = user.Senha }), Encoding.UTF8, "application/json")).Result;
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
-                    var result = response.Content.ReadAsStringAsync().Result.ToArray();
+                    var result = response.Content.ReadAsStringAsync().Result;
                     ReturnToken retTK = JsonSerializer.Deserialize<ReturnToken>(result);
                     retorno.token = retTK.tk;
                     var tk = new JwtSecurityToken(retorno.token);
@@ -83,7 +82,7 @@ namespace Norbezo.SDK
                     retorno.code = -1;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 retorno.code = -1;
             }
