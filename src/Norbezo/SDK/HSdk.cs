@@ -62,7 +62,7 @@ namespace Norbezo.SDK
             {
                 // Blocks on Result; calling this from a thread with a synchronization context can
                 // deadlock.
-                var response = client.PostAsync("ExtClient/Login", new StringContent(JsonConvert.SerializeObject(new { email = user.Email, password = user.Senha }), Encoding.UTF8, "application/json")).Result;
+                var response = client.PostAsync(ConstSDK.ApiExt + ConstSDK.ApiEpLogin, new StringContent(JsonConvert.SerializeObject(new { email = user.Email, password = user.Senha }), Encoding.UTF8, "application/json")).Result;
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     var result = response.Content.ReadAsStringAsync().Result;
